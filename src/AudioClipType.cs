@@ -1,0 +1,7 @@
+namespace Core.VO
+{
+    public enum AudioClipType
+    {
+        ButtonClick
+    }
+}

@@ -1,0 +1,24 @@
+using Core.VO;
+using UnityEngine;
+
+namespace Core.Services
+{
+    public class SoundController : MonoBehaviour
+    {
+        // Indexed by AudioClipType.
+        [SerializeField] private AudioSource _audioSource;
+        [SerializeField] private AudioClip[] _audioClips;
+
+        private static SoundController _instance;
+
+        private void Awake()
+        {
+            _instance = this;
+        }
+
+        public static void PlaySound(AudioClipType clipType)
+        {
+            _instance._audioSource.PlayOneShot(_instance._audioClips[(int)clipType]);
+        }
+    }
+}
