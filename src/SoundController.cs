@@ -5,8 +5,8 @@ namespace Core.Services
 {
     public class SoundController : MonoBehaviour
     {
-        // Indexed by AudioClipType.
         [SerializeField] private AudioSource _audioSource;
+        // Indexed by AudioClipType.
         [SerializeField] private AudioClip[] _audioClips;
 
         private static SoundController _instance;
