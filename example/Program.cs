@@ -66,7 +66,7 @@ public static class Program
         }
         Get<Button>(popup, "_closeButton").onClick.Invoke();
         Get<Button>(Open(factory, mapScreen), "_solveChallengesButton").onClick.Invoke();
-        Console.WriteLine("Open pop-up: " + MenuNavigationController.OpenPopup?.GetType().Name ?? "none");
+        Console.WriteLine("Open pop-up: " + (MenuNavigationController.OpenPopup?.GetType().Name ?? "none"));
 
         var bucket = new MoveBucketAnimation { startingPoint = new Transform(), endPoint = new Transform(), speed = 2 };
         bucket.endPoint.position.y = -4;
