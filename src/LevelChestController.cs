@@ -7,7 +7,7 @@ public class LevelChestController
     {
         _player = player;
     }
-    public int getNexLevelChestNumber()
+    public int getNextLevelChestNumber()
     {
         return PlayerPrefs.GetInt("NextLevelChest");
     }

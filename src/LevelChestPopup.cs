@@ -71,7 +71,7 @@ public class LevelChestPopup : Popup, IClosed
         string levelText = ScriptLocalization.Get("level_info_collect_more");
         // The localized text must hold a {0} slot for the next chest level number, or
         // string.Format throws.
-        levelText = string.Format(levelText, _player.LevelChestController.getNexLevelChestNumber());
+        levelText = string.Format(levelText, _player.LevelChestController.getNextLevelChestNumber());
         _levelChestInfo.text = levelText;        
         _levelChestButtonText.text = ScriptLocalization.Get("continue");
     }
