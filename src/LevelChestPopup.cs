@@ -29,7 +29,7 @@ public class LevelChestPopup : Popup, IClosed
     
 
     private ChallengeRewardLevelsPopupFactory _challengeRewardPopupFactory;
-    private LevelChestPopupFactory _challengePopupFactory;
+    private LevelChestPopupFactory _levelChestPopupFactory;
     private ChallengeController _challengeController;
     private Player _player;
     public MapScreen _mapScreen;
@@ -46,12 +46,12 @@ public class LevelChestPopup : Popup, IClosed
     public void Init(GeneralMessagePopupFactory generalMessagePopupFactory,
                      ChallengeRewardLevelsPopupFactory challengeRewardPopupFactory,
                      Player player,
-                     LevelChestPopupFactory challengePopupFactory)
+                     LevelChestPopupFactory levelChestPopupFactory)
     {
         _player = player;
         _challengeController = _player.ChallengeController;
         _challengeRewardPopupFactory = challengeRewardPopupFactory;
-        _challengePopupFactory = challengePopupFactory;
+        _levelChestPopupFactory = levelChestPopupFactory;
         _levelChestTitle.text = ScriptLocalization.Get("level_chest");
 
         // The chest state is read once here, so the texts show the state at opening; the click
@@ -99,7 +99,7 @@ public class LevelChestPopup : Popup, IClosed
             SoundController.PlaySound(AudioClipType.ButtonClick);
             // Passes this pop-up's factory on, so the reward screen gets it along with the map
             // screen.
-            ChallengeRewardLevelsPopup popup = _challengeRewardPopupFactory.Create(_challengePopupFactory);
+            ChallengeRewardLevelsPopup popup = _challengeRewardPopupFactory.Create(_levelChestPopupFactory);
             popup._mapScreen = _mapScreen;
             // Swaps this pop-up for the reward screen without raising Closed, so listeners are
             // told only when the pop-up is plainly dismissed.

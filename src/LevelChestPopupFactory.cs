@@ -14,12 +14,12 @@ public class LevelChestPopupFactory : PopupFactory<LevelChestPopup>
     private readonly Player _player;
     private readonly EraConfigs _eraConfigs;
 
-    public LevelChestPopupFactory(LevelChestPopup challengePopup,
+    public LevelChestPopupFactory(LevelChestPopup levelChestPopup,
                           MenuNavigationController menuNavigationController,
                           GeneralMessagePopupFactory generalMessagePopupFactory,
                           ChallengeRewardLevelsPopupFactory challengeRewardPopupFactory,
                           Player player,
-                          SoundController soundController) : base(challengePopup, menuNavigationController, soundController)
+                          SoundController soundController) : base(levelChestPopup, menuNavigationController, soundController)
     {
         _generalMessagePopupFactory = generalMessagePopupFactory;
         _challengeRewardPopupFactory = challengeRewardPopupFactory;
@@ -35,10 +35,10 @@ public class LevelChestPopupFactory : PopupFactory<LevelChestPopup>
     {
         _mapScreen = mapScreen; 
 
-        LevelChestPopup challengePopup = base.Create();
-        challengePopup.Init(_generalMessagePopupFactory, _challengeRewardPopupFactory, _player, this);
+        LevelChestPopup levelChestPopup = base.Create();
+        levelChestPopup.Init(_generalMessagePopupFactory, _challengeRewardPopupFactory, _player, this);
         // Given to the pop-up so it can hand it on to the reward screen when the chest is opened.
-        challengePopup._mapScreen = mapScreen;
-        return challengePopup;
+        levelChestPopup._mapScreen = mapScreen;
+        return levelChestPopup;
     }
 }
