@@ -40,7 +40,7 @@ public class LevelChestPopup : Popup, IClosed
         // wired.
         base.Awake();
         _closeButton.onClick.AddListener(OnCloseButtonClicked);
-        _solveChallengesButton.onClick.AddListener(OnSolveChallangesButtonClicked);
+        _solveChallengesButton.onClick.AddListener(OnSolveChallengesButtonClicked);
     }
 
     public void Init(GeneralMessagePopupFactory generalMessagePopupFactory,
@@ -89,7 +89,7 @@ public class LevelChestPopup : Popup, IClosed
         Closed(this);
     }
 
-    private void OnSolveChallangesButtonClicked()
+    private void OnSolveChallengesButtonClicked()
     {
         // Checked again at click time, so the reward screen opens only if the chest is still
         // active now.
